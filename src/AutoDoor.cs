@@ -1,6 +1,12 @@
 using UnityEngine;
 
 public partial class AutoDoor : MonoBehaviour {
+	public GameObject doorChild;
+	public GameObject audioChild;
+	public AudioClip openSound;
+	public AudioClip closeSound;
+	bool doorOpen = false;
+	bool inTrigger = false;
 	
 	/// <summary>
 	/// Calls made while the door animation is still playing are dropped, so a toggle never cuts a

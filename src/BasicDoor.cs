@@ -1,6 +1,12 @@
 using UnityEngine;
 
 public partial class BasicDoor : MonoBehaviour {
+	public GameObject doorChild;
+	public GameObject audioChild;
+	public AudioClip openSound;
+	public AudioClip closeSound;
+	bool doorOpen = false;
+	bool inTrigger = false;
 	
 	/// <summary>
 	/// A press that arrives while the animation is playing is ignored, not queued.

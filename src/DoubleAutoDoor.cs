@@ -1,6 +1,13 @@
 using UnityEngine;
 
 public partial class DoubleAutoDoor : MonoBehaviour {
+	public GameObject doorChild;
+	public GameObject doorChild2;
+	public GameObject audioChild;
+	public AudioClip openSound;
+	public AudioClip closeSound;
+	bool doorOpen = false;
+	bool inTrigger = false;
 	
 	public void doorOpenClose() {
 		// Only the first leaf's animation is checked, so the second leaf's Open and Close clips

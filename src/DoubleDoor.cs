@@ -1,6 +1,13 @@
 using UnityEngine;
 
 public partial class DoubleDoor : MonoBehaviour {
+	public GameObject doorChild;
+	public GameObject doorChild2;
+	public GameObject audioChild;
+	public AudioClip openSound;
+	public AudioClip closeSound;
+	bool doorOpen = false;
+	bool inTrigger = false;
 	
 	public void doorOpenClose() {
 		// Only doorChild's animation gates the toggle. Both leaves start together and share a

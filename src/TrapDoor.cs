@@ -1,6 +1,11 @@
 using UnityEngine;
 
 public partial class TrapDoor : MonoBehaviour {
+	public GameObject doorChild;
+	public GameObject audioChild;
+	public AudioClip openSound;
+	public AudioClip closeSound;
+	bool doorOpen = false;
 	
 	public void doorOpenClose() {
 		if(!doorChild.animation.isPlaying) {
